@@ -1218,7 +1218,7 @@ namespace DeviceMonitor
                 {
                     return false;
                 }
-                dev = _DevTCWord;
+                dev = _PLC.RemakeDevice(_DevTCWord, r);
             }
             dev = _PLC.RemakeDevice(dev, 0);
             if (string.IsNullOrEmpty(dev))
