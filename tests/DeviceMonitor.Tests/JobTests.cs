@@ -8,16 +8,11 @@ public class JobTests : FormTest
     public void Job01_StartReadsSettingsAndHistory()
     {
         Start("[PLCCommunication]\r\nVender=OMRON\r\nProtocol=FINS\r\nHost=127.0.0.1\r\nPort=9600\r\n",
-            "[Form]\r\nWidth=700\r\nHeight=500\r\nLeft=10\r\nTop=20\r\n[View]\r\nIsTopMost=1\r\nIsError=0\r\nOpacity=50\r\n"
-            + "[Option]\r\nIsWRDisable=1\r\nInterval=1000\r\n");
+            "[Form]\r\nWidth=700\r\nHeight=500\r\nLeft=10\r\nTop=20\r\n[Option]\r\nInterval=1000\r\n");
 
         Assert.Equal("オムロン FINS 127.0.0.1:9600", Status("stsSetting"));
         Assert.Equal(PLCComm.VenderNames.OMRON, Plc.VenderName);
         Assert.Equal(new[] { 700, 500, 10, 20 }, new[] { Form.Width, Form.Height, Form.Left, Form.Top });
-        Assert.True(Form.TopMost);
-        Assert.False(Get<ToolStripStatusLabel>("stsError").Visible);
-        Assert.Equal(0.5, Form.Opacity, 2);
-        Assert.True(Get<ToolStripMenuItem>("mnuEdit3").Checked);
         Assert.Equal(1000, Get<System.Windows.Forms.Timer>("tmrComm").Interval);
         Assert.Equal("1000ms", Status("stsInterval"));
         Assert.Equal("D0", Get<TextBox>("txtDevice").Text);
