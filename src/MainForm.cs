@@ -604,18 +604,23 @@ namespace DeviceMonitor
             InitDeviceName();
 
             // 入力履歴を保存
+            bool fHistory = false;
             for (int ni = 0; ni < txtDevice.AutoCompleteCustomSource.Count; ni++)
             {
                 if (txtDevice.AutoCompleteCustomSource[ni] == temp)
                 {
                     // すでに履歴にあり
-                    return;
+                    fHistory = true;
+                    break;
                 }
             }
-            txtDevice.AutoCompleteCustomSource.Add(temp);
-            if (txtDevice.AutoCompleteCustomSource.Count > MAX_HISTORY)
+            if (!fHistory)
             {
-                txtDevice.AutoCompleteCustomSource.RemoveAt(0);
+                txtDevice.AutoCompleteCustomSource.Add(temp);
+                if (txtDevice.AutoCompleteCustomSource.Count > MAX_HISTORY)
+                {
+                    txtDevice.AutoCompleteCustomSource.RemoveAt(0);
+                }
             }
 
             // 通信中はただちに取得する

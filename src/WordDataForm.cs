@@ -213,10 +213,10 @@ namespace DeviceMonitor
             txtDestF.Text = _PLC.RemakeDevice(txtDestF.Text, 0);
             short hwrd = 0, lwrd = 0;
             // The value box accepts -32768 to 65535, so a word can be typed either signed or
-            // unsigned. The int is split into two 16-bit halves here before one half is passed on
-            // as the fill value.
-            PLCLib.DataConvert.DoubleWord2Word(int.Parse(txtSrcF.Text), ref hwrd, ref lwrd);
-            FMOV(hwrd, txtDestF.Text, int.Parse(txtSizeF.Text));
+            // unsigned. The int is split into two 16-bit halves here, low word first, and the low
+            // word is passed on as the fill value.
+            PLCLib.DataConvert.DoubleWord2Word(int.Parse(txtSrcF.Text), ref lwrd, ref hwrd);
+            FMOV(lwrd, txtDestF.Text, int.Parse(txtSizeF.Text));
         }
 
         private void FocusControl_KeyDown(object sender, KeyEventArgs e)
