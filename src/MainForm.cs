@@ -134,7 +134,7 @@ namespace DeviceMonitor
         /// Set while a timer tick is running UpdateDevice, so a tick arriving during that work
         /// returns at once instead of nesting a second read.
         /// </summary>
-        private bool __fTimerComm;
+        private bool _fTimerComm;
 
         /// <summary>
         /// Order matters here. History sets the interval before the timer can run, the PLC object
@@ -686,7 +686,7 @@ namespace DeviceMonitor
                 // The first read happens at once, so values appear without waiting one interval.
                 // The guard flag is reset before the timer starts.
                 UpdateDevice();
-                __fTimerComm = false;
+                _fTimerComm = false;
                 tmrComm.Start();
             }
         }
@@ -708,7 +708,7 @@ namespace DeviceMonitor
             stsConnection.Text = "通信停止";
             stsConnection.BackColor = SystemColors.Control;
             stsTime.Text = "---";
-            __fTimerComm = false;
+            _fTimerComm = false;
         }
 
         /// <summary>
@@ -1921,13 +1921,13 @@ namespace DeviceMonitor
         private void TmrComm_Tick(object sender, EventArgs e)
         {
             // A tick that arrives while a previous update is still running is dropped, not queued.
-            if (this.__fTimerComm)
+            if (this._fTimerComm)
             {
                 return;
             }
-            this.__fTimerComm = true;
+            this._fTimerComm = true;
             UpdateDevice();
-            this.__fTimerComm = false;
+            this._fTimerComm = false;
         }
     }
 }
