@@ -288,9 +288,9 @@ namespace DeviceMonitor
 
             // The interval is clamped to 100..60000 ms. For example, a stored 20 becomes 100.
             itemp = ifa.GetValueInt(HIS_SEC_OPTION, HIS_KEY_INTERVAL, 500);
-            if (itemp < 100)
+            if (itemp < MIN_INTERVAL)
             {
-                itemp = 100;
+                itemp = MIN_INTERVAL;
             }
             if (itemp > MAX_INTERVAL)
             {
@@ -347,9 +347,9 @@ namespace DeviceMonitor
             {
                 itemp = MIN_OPACITY_I;
             }
-            if (itemp > 100)
+            if (itemp > MAX_OPACITY_I)
             {
-                itemp = 100;
+                itemp = MAX_OPACITY_I;
             }
             ifa.SetValue(HIS_SEC_VIEW, HIS_KEY_OPACITY, itemp);
 
@@ -450,14 +450,14 @@ namespace DeviceMonitor
                     {
                         // Column 16 - nx holds bit nx, so the tooltip names bit nx of this row's
                         // device.
-                        dgvData[16 - nx, ni].ToolTipText = _PLC.RemakeDevice(devname, nx);
+                        dgvData[COL_BIT_0 - nx, ni].ToolTipText = _PLC.RemakeDevice(devname, nx);
                     }
                 }
                 else
                 {
                     for (int nx = 0; nx < 16; nx++)
                     {
-                        dgvData[16 - nx, ni].ToolTipText = "";
+                        dgvData[COL_BIT_0 - nx, ni].ToolTipText = "";
                     }
                 }
                 for (int nx = COL_INT16; nx < MAX_COLS; nx++)
@@ -564,7 +564,7 @@ namespace DeviceMonitor
             // word devices.
             if ((fViewForce || _DevInfo[_InfoIdx].fTC) && ftc == false)
             {
-                for (int ni = 1; ni <= 16; ni++)
+                for (int ni = COL_BIT_F; ni <= COL_BIT_0; ni++)
                 {
                     dgvData.Columns[ni].Visible = chkType0.Checked;
                 }
@@ -582,7 +582,7 @@ namespace DeviceMonitor
             {
                 // A timer or counter shows only its contact in column 16 (bit 0) and its current
                 // value in UINT16.
-                for (int ni = 1; ni < COL_BIT_0; ni++)
+                for (int ni = COL_BIT_F; ni < COL_BIT_0; ni++)
                 {
                     dgvData.Columns[ni].Visible = false;
                 }
@@ -755,11 +755,11 @@ namespace DeviceMonitor
                 {
                     if ((vdata[ni] & num) != 0)
                     {
-                        dgvData[16 - nx, ni].Value = VAL_BIT_ON;
+                        dgvData[COL_BIT_0 - nx, ni].Value = VAL_BIT_ON;
                     }
                     else
                     {
-                        dgvData[16 - nx, ni].Value = VAL_BIT_OFF;
+                        dgvData[COL_BIT_0 - nx, ni].Value = VAL_BIT_OFF;
                     }
                     num <<= 1;
                 }
@@ -1058,11 +1058,11 @@ namespace DeviceMonitor
                 {
                     if (bdata[ni] != 0)
                     {
-                        dgvData[16, ni].Value = VAL_BIT_ON;
+                        dgvData[COL_BIT_0, ni].Value = VAL_BIT_ON;
                     }
                     else
                     {
-                        dgvData[16, ni].Value = VAL_BIT_OFF;
+                        dgvData[COL_BIT_0, ni].Value = VAL_BIT_OFF;
                     }
 
                     // ワードの現在値の変換
@@ -1075,11 +1075,11 @@ namespace DeviceMonitor
                 {
                     if ((bdata[bn] & bx) != 0)
                     {
-                        dgvData[16, ni].Value = VAL_BIT_ON;
+                        dgvData[COL_BIT_0, ni].Value = VAL_BIT_ON;
                     }
                     else
                     {
-                        dgvData[16, ni].Value = VAL_BIT_OFF;
+                        dgvData[COL_BIT_0, ni].Value = VAL_BIT_OFF;
                     }
                     // After bit 15 the mask wraps to bit 0 of the next contact word. For example,
                     // point 16 is bit 0 of bdata[1].
@@ -1118,7 +1118,7 @@ namespace DeviceMonitor
             {
                 return false;
             }
-            if (c < 1 || 16 < c)
+            if (c < COL_BIT_F || COL_BIT_0 < c)
             {
                 return false;
             }
@@ -1135,7 +1135,7 @@ namespace DeviceMonitor
             string dev = dgvData[COL_DEVICE, r].Value.ToString() ?? "";
             // This turns the column back into a bit number. For example, column 1 is bit 15 and
             // column 16 is bit 0.
-            int num = 16 - c;
+            int num = COL_BIT_0 - c;
             if (_DevInfo[_InfoIdx].fBit)
             {
                 dev = _PLC.RemakeDevice(dev, num);
@@ -1211,7 +1211,7 @@ namespace DeviceMonitor
             }
             // This check lets column 16 through, but the switch below has no case for it and
             // returns false.
-            if (c < 16)
+            if (c < COL_BIT_0)
             {
                 return false;
             }
@@ -1528,7 +1528,7 @@ namespace DeviceMonitor
             {
                 for (int ni = 0; ni < 16; ni++)
                 {
-                    dgvData.Columns[1 + ni].Visible = val;
+                    dgvData.Columns[COL_BIT_F + ni].Visible = val;
                 }
                 return;
             }
@@ -1683,16 +1683,16 @@ namespace DeviceMonitor
                     stsApp.Visible = mnuView1.Checked;
                     break;
                 case 3:     // 不透明(標準)
-                    Opacity = 1.0;
+                    Opacity = MAX_OPACITY;
                     break;
                 case 4:     // 不透明度Up
                     {
                         // Opacity moves in steps of 0.05, clamped to 0.15..1.0. For example, from
                         // 0.20 two steps down gives 0.15 and stops there.
                         double dtemp = Opacity + 0.05;
-                        if (dtemp > 1.0)
+                        if (dtemp > MAX_OPACITY)
                         {
-                            dtemp = 1.0;
+                            dtemp = MAX_OPACITY;
                         }
                         Opacity = dtemp;
                     }
@@ -1784,7 +1784,7 @@ namespace DeviceMonitor
             }
             // A double click acts only on bit columns 1 to 16. Value columns are edited with a
             // single click.
-            if (e.ColumnIndex < 1 || 16 < e.ColumnIndex)
+            if (e.ColumnIndex < COL_BIT_F || COL_BIT_0 < e.ColumnIndex)
             {
                 return;
             }
@@ -1807,7 +1807,7 @@ namespace DeviceMonitor
                 return;
             }
             // Column 16 passes this check but is bit 0, which InputWord does not handle.
-            if (e.ColumnIndex < 16)
+            if (e.ColumnIndex < COL_BIT_0)
             {
                 return;
             }
@@ -1840,7 +1840,7 @@ namespace DeviceMonitor
             {
                 // Shift+Enter on a bit cell toggles it. Enter on a value column opens its input
                 // dialog.
-                if (PLCLib.KeyState.IsShift() && (1 <= col && col <= 16))
+                if (PLCLib.KeyState.IsShift() && (COL_BIT_F <= col && col <= COL_BIT_0))
                 {
                     InverseBit(row, col);
                 }
