@@ -483,7 +483,7 @@ namespace DeviceMonitor
                     if (_DevInfo[ni].fHex)
                     {
                         if (int.TryParse(dev.Substring(_DevInfo[ni].ComName.Length,
-                            dev.Length - _DevInfo[ni].ComName.Length), System.Globalization.NumberStyles.HexNumber,
+                            dev.Length - _DevInfo[ni].ComName.Length), NumberStyles.HexNumber,
                             null, out idx))
                         {
                             return ni;
@@ -1269,7 +1269,7 @@ namespace DeviceMonitor
                     case COL_HEX16:
                         {
                             ushort ival = ushort.Parse(
-                                dgvData[c, r].Value.ToString() ?? "", System.Globalization.NumberStyles.HexNumber);
+                                dgvData[c, r].Value.ToString() ?? "", NumberStyles.HexNumber);
                             PLCLib.InputInteger idlg = new PLCLib.InputInteger(
                                 dev, ival, ushort.MinValue, ushort.MaxValue, PLCLib.InputInteger.LimitType.Hexadecimal);
                             if (idlg.ShowDialog(this) == DialogResult.OK)

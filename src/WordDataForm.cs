@@ -160,8 +160,7 @@ namespace DeviceMonitor
 
         private void TxtDevice_TextChanged(object sender, EventArgs e)
         {
-            TextBox txt = (TextBox)sender;
-            _ = CheckDevice(txt);
+            _ = CheckDevice((TextBox)sender);
         }
 
         private void TxtValue_TextChanged(object sender, EventArgs e)
@@ -215,7 +214,7 @@ namespace DeviceMonitor
             // The value box accepts -32768 to 65535, so a word can be typed either signed or
             // unsigned. The int is split into two 16-bit halves here, low word first, and the low
             // word is passed on as the fill value.
-            PLCLib.DataConvert.DoubleWord2Word(int.Parse(txtSrcF.Text), ref lwrd, ref hwrd);
+            DataConvert.DoubleWord2Word(int.Parse(txtSrcF.Text), ref lwrd, ref hwrd);
             FMOV(lwrd, txtDestF.Text, int.Parse(txtSizeF.Text));
         }
 
